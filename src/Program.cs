@@ -18,20 +18,20 @@ namespace EchoLang
 		*/
 
 		static CultureInfo CInfo = CultureInfo.CurrentCulture;
-		static int TpLsngID = CInfo.LCID;
+		static int LangID = CInfo.LCID;
 		static int Main(string[] args)
 		{
 			switch (args.Length)
 			{
 				case 0:
-					TpLsngID = CInfo.LCID;
+					LangID = CInfo.LCID;
 					break;
 				case 1:
 					// The comparison is case-sensitive, so "xsplit" reports the current culture
 					// unfiltered.
 					if (args[0] != "XSplit")
 					{
-						TpLsngID = CInfo.LCID;
+						LangID = CInfo.LCID;
 						break;
 					}
 					else
@@ -42,21 +42,21 @@ namespace EchoLang
 						{
 							if (CInfo.LCID != LangCode[LCD])
 							{
-								TpLsngID = 1033;
+								LangID = 1033;
 							}
 							else
 							{
-								TpLsngID = CInfo.LCID;
+								LangID = CInfo.LCID;
 								break;
 							}
 						}
 						break;
 					}
 				default:
-					TpLsngID = CInfo.LCID;
+					LangID = CInfo.LCID;
 					break;
 			}
-			return TpLsngID;
+			return LangID;
 		}
 	}
 }
