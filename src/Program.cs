@@ -37,8 +37,8 @@ namespace EchoLang
 					else
 					{
 						// Stops on the first match; if none of the ten entries match, the last
-						// mismatch leaves 1033. The bound must equal LangCode's length.
-						for (int LCD = 0; LCD != 10; LCD++)
+						// mismatch leaves 1033.
+						for (int LCD = 0; LCD != LangCode.Length; LCD++)
 						{
 							if (CInfo.LCID != LangCode[LCD])
 							{
