@@ -38,9 +38,9 @@ namespace EchoLang
 					{
 						// Stops on the first match; if none of the ten entries match, the last
 						// mismatch leaves 1033.
-						for (int LCD = 0; LCD != LangCode.Length; LCD++)
+						for (int Index = 0; Index != LangCode.Length; Index++)
 						{
-							if (CInfo.LCID != LangCode[LCD])
+							if (CInfo.LCID != LangCode[Index])
 							{
 								LangID = 1033;
 							}
